@@ -11,7 +11,7 @@ public sealed partial class ProtobufSerializer : TypeModel
     /// keys. Renumbering a type, or inserting one ahead of others, shifts every later key and makes
     /// stored data and this switch disagree.
     /// </summary>
-    protected internal override void Serialize(int key, object value, ProtoWriter writer)
+    protected override void Serialize(int key, object value, ProtoWriter writer)
     {
         // There is no default branch. A key outside 0 to 166 writes nothing and raises no error,
         // so a type added to the model without a case here produces no output instead of failing.

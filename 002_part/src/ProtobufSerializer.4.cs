@@ -13,7 +13,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 	/// wrong object. The caller must keep the returned object, because for value types the read
 	/// works on an unboxed copy and the boxed original is left as it was.
 	/// </summary>
-	protected internal override object Deserialize(int num, object value, ProtoReader source)
+	protected override object Deserialize(int num, object value, ProtoReader source)
 	{
 		// Each number is bound to exactly one type. If a number here changes without the model's
 		// key changing too, that key's data goes to a different reader and usually fails at the

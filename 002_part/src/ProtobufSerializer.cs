@@ -7,6 +7,15 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 {
 	static readonly Dictionary<System.Type,int> knownTypes;
 	/// <summary>
+	/// Gives the model key of a type, or -1 when knownTypes does not list it.
+	/// </summary>
+	protected override int GetKeyImpl(System.Type key){
+		int num;
+		if (knownTypes.TryGetValue(key, out num))
+			return num;
+		return -1;
+	}
+	/// <summary>
 	/// Writes only the two ConditionData string fields; the exact-type check keeps a derived class
 	/// from being written with its extra fields dropped.
 	/// </summary>
