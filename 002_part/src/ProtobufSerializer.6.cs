@@ -3,11 +3,7 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 using SolvaRexData;
 using StarLord.Data;
-using Framework.Core;
 using Framework.Data;
-using Framework.SocialManagement;
-using Framework.SolvaRexWin;
-using Framework.AssetManagement.Patch;
 
 /// <summary>
 /// Writers and readers of the GameData records, keys 0 to 43. Each handles the record's own
@@ -18,9 +14,9 @@ using Framework.AssetManagement.Patch;
 public sealed partial class ProtobufSerializer : TypeModel
 {
 	private static void WriteBehaviourData(BehaviourData s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(BehaviourData))
 			ThrowUnexpectedSubtype(typeof(BehaviourData), s.GetType());
+		SubItemToken token;
 		if (s.Controller != null) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			token = ProtoWriter.StartSubItem(s.Controller, t);
@@ -73,9 +69,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteBossArmData(BossArmData s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(BossArmData))
 			ThrowUnexpectedSubtype(typeof(BossArmData), s.GetType());
+		SubItemToken token;
 		if (s.Name != null) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			ProtoWriter.WriteString(s.Name, t);
@@ -157,9 +153,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteEventMap(EventMap s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(EventMap))
 			ThrowUnexpectedSubtype(typeof(EventMap), s.GetType());
+		SubItemToken token;
 		if (s.Conditions != null) foreach (ConditionCallData item in s.Conditions) {
 			ProtoWriter.WriteFieldHeader(3, WireType.String, t);
 			token = ProtoWriter.StartSubItem(item, t);
@@ -234,9 +230,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteGameTutorialFlowData(GameTutorialFlowData s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(GameTutorialFlowData))
 			ThrowUnexpectedSubtype(typeof(GameTutorialFlowData), s.GetType());
+		SubItemToken token;
 		if (s.TutorialFlow != null) foreach (GameTutorialData item in s.TutorialFlow) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			token = ProtoWriter.StartSubItem(item, t);
@@ -277,9 +273,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteTutorialFlowData(TutorialFlowData s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(TutorialFlowData))
 			ThrowUnexpectedSubtype(typeof(TutorialFlowData), s.GetType());
+		SubItemToken token;
 		if (s.TutorialFlow != null) foreach (TutorialData item in s.TutorialFlow) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			token = ProtoWriter.StartSubItem(item, t);
@@ -331,9 +327,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteTutorialData(TutorialData s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(TutorialData))
 			ThrowUnexpectedSubtype(typeof(TutorialData), s.GetType());
+		SubItemToken token;
 		if (s.OnOpenScript != null) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			ProtoWriter.WriteString(s.OnOpenScript, t);
@@ -383,9 +379,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteMissionsData(MissionsData s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(MissionsData))
 			ThrowUnexpectedSubtype(typeof(MissionsData), s.GetType());
+		SubItemToken token;
 		if (s.MissionTypeList != null) foreach (WeightedItem<MissionTypeData> item in s.MissionTypeList) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			token = ProtoWriter.StartSubItem(item, t);
@@ -416,9 +412,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteUnitsPoolData(UnitsPoolData s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(UnitsPoolData))
 			ThrowUnexpectedSubtype(typeof(UnitsPoolData), s.GetType());
+		SubItemToken token;
 		if (s.UnitsRef != null) foreach (GameDataReference<DroneData> item in s.UnitsRef) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			token = ProtoWriter.StartSubItem(item, t);
@@ -449,9 +445,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteWaveData(WaveData s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(WaveData))
 			ThrowUnexpectedSubtype(typeof(WaveData), s.GetType());
+		SubItemToken token;
 		if (s.SpawnInterface != null) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			token = ProtoWriter.StartSubItem(s.SpawnInterface, t);
@@ -561,9 +557,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteShopItemData(ShopItemData s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(ShopItemData))
 			ThrowUnexpectedSubtype(typeof(ShopItemData), s.GetType());
+		SubItemToken token;
 		if (s.Category != null) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			token = ProtoWriter.StartSubItem(s.Category, t);
@@ -723,9 +719,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteLevelUpTableData(LevelUpTableData s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(LevelUpTableData))
 			ThrowUnexpectedSubtype(typeof(LevelUpTableData), s.GetType());
+		SubItemToken token;
 		if (s.Table != null) foreach (LevelUpStage item in s.Table) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			token = ProtoWriter.StartSubItem(item, t);
@@ -756,9 +752,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteCollectionLineData(CollectionLineData s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(CollectionLineData))
 			ThrowUnexpectedSubtype(typeof(CollectionLineData), s.GetType());
+		SubItemToken token;
 		if (s.Index != 0) {
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, t);
 			ProtoWriter.WriteInt32(s.Index, t);
@@ -805,9 +801,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteCollectionGroupData(CollectionGroupData s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(CollectionGroupData))
 			ThrowUnexpectedSubtype(typeof(CollectionGroupData), s.GetType());
+		SubItemToken token;
 		if (s.Name != null) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			ProtoWriter.WriteString(s.Name, t);
@@ -870,9 +866,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WritePlanetData(PlanetData s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(PlanetData))
 			ThrowUnexpectedSubtype(typeof(PlanetData), s.GetType());
+		SubItemToken token;
 		if (s.Name != null) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			ProtoWriter.WriteString(s.Name, t);
@@ -1423,9 +1419,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteEnvironmentData(EnvironmentData s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(EnvironmentData))
 			ThrowUnexpectedSubtype(typeof(EnvironmentData), s.GetType());
+		SubItemToken token;
 		if (s.Name != null) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			ProtoWriter.WriteString(s.Name, t);
@@ -1475,9 +1471,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteGachaData(GachaData s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(GachaData))
 			ThrowUnexpectedSubtype(typeof(GachaData), s.GetType());
+		SubItemToken token;
 		if (s.Name != null) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			ProtoWriter.WriteString(s.Name, t);
@@ -1617,9 +1613,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteProjectileData(ProjectileData s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(ProjectileData))
 			ThrowUnexpectedSubtype(typeof(ProjectileData), s.GetType());
+		SubItemToken token;
 		if (s.Visual != null) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			ProtoWriter.WriteString(s.Visual, t);
@@ -1732,9 +1728,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteElementData(ElementData s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(ElementData))
 			ThrowUnexpectedSubtype(typeof(ElementData), s.GetType());
+		SubItemToken token;
 		if (s.Name != null) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			ProtoWriter.WriteString(s.Name, t);
@@ -1884,9 +1880,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteFireInterfaceData(FireInterfaceData s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(FireInterfaceData))
 			ThrowUnexpectedSubtype(typeof(FireInterfaceData), s.GetType());
+		SubItemToken token;
 		if (s.FireInterface != null) foreach (FireInterface item in s.FireInterface) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			token = ProtoWriter.StartSubItem(item, t);
@@ -1917,9 +1913,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WritePilotData(PilotData s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(PilotData))
 			ThrowUnexpectedSubtype(typeof(PilotData), s.GetType());
+		SubItemToken token;
 		if (s.Name != null) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			ProtoWriter.WriteString(s.Name, t);
@@ -2179,9 +2175,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteDroneData(DroneData s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(DroneData))
 			ThrowUnexpectedSubtype(typeof(DroneData), s.GetType());
+		SubItemToken token;
 		if (s.Name != null) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			ProtoWriter.WriteString(s.Name, t);
@@ -2305,9 +2301,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteSpawnInterface(SpawnInterface s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(SpawnInterface))
 			ThrowUnexpectedSubtype(typeof(SpawnInterface), s.GetType());
+		SubItemToken token;
 		if (s.SpawnPoint != null) foreach (SpawnTypeData item in s.SpawnPoint) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			token = ProtoWriter.StartSubItem(item, t);
@@ -2345,9 +2341,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteShotTypeData(ShotTypeData s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(ShotTypeData))
 			ThrowUnexpectedSubtype(typeof(ShotTypeData), s.GetType());
+		SubItemToken token;
 		if (s.Level != 0) {
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, t);
 			ProtoWriter.WriteInt32(s.Level, t);
@@ -2385,9 +2381,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WritePlanetProgressionData(PlanetProgressionData s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(PlanetProgressionData))
 			ThrowUnexpectedSubtype(typeof(PlanetProgressionData), s.GetType());
+		SubItemToken token;
 		if (s.Name != null) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			ProtoWriter.WriteString(s.Name, t);
@@ -2485,9 +2481,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteMissionPlanetData(MissionPlanetData s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(MissionPlanetData))
 			ThrowUnexpectedSubtype(typeof(MissionPlanetData), s.GetType());
+		SubItemToken token;
 		if (s.Name != null) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			ProtoWriter.WriteString(s.Name, t);
@@ -2683,9 +2679,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteMissionWaveData(MissionWaveData s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(MissionWaveData))
 			ThrowUnexpectedSubtype(typeof(MissionWaveData), s.GetType());
+		SubItemToken token;
 		if (s.SpawnInterface != null) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			token = ProtoWriter.StartSubItem(s.SpawnInterface, t);
@@ -2727,9 +2723,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WritePilotBossData(PilotBossData s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(PilotBossData))
 			ThrowUnexpectedSubtype(typeof(PilotBossData), s.GetType());
+		SubItemToken token;
 		if (s.DroneID != null) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			ProtoWriter.WriteString(s.DroneID, t);

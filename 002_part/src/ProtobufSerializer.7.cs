@@ -3,11 +3,7 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 using SolvaRexData;
 using StarLord.Data;
-using Framework.Core;
 using Framework.Data;
-using Framework.SocialManagement;
-using Framework.SolvaRexWin;
-using Framework.AssetManagement.Patch;
 
 /// <summary>
 /// Writers and readers of the plain contracts and the closed generics (WeightedItem, DictItem,
@@ -46,9 +42,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void Write(WeightedConditionsItem<RangedRewardData> s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(WeightedConditionsItem<RangedRewardData>))
 			ThrowUnexpectedSubtype(typeof(WeightedConditionsItem<RangedRewardData>), s.GetType());
+		SubItemToken token;
 		if (s.Conditions != null) foreach (ConditionCallData item in s.Conditions) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			token = ProtoWriter.StartSubItem(item, t);
@@ -79,9 +75,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteConditionCallData(ConditionCallData s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(ConditionCallData))
 			ThrowUnexpectedSubtype(typeof(ConditionCallData), s.GetType());
+		SubItemToken token;
 		if (s.TestAsFalse) {
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, t);
 			ProtoWriter.WriteBoolean(s.TestAsFalse, t);
@@ -129,9 +125,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteGraphicData(GraphicData s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(GraphicData))
 			ThrowUnexpectedSubtype(typeof(GraphicData), s.GetType());
+		SubItemToken token;
 		if (s.Strings != null) foreach (GraphicData.StringMember item in s.Strings) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			token = ProtoWriter.StartSubItem(item, t);
@@ -174,9 +170,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteSimpleBehaviourData(SimpleBehaviourData s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(SimpleBehaviourData))
 			ThrowUnexpectedSubtype(typeof(SimpleBehaviourData), s.GetType());
+		SubItemToken token;
 		if (s.Controller != null) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			token = ProtoWriter.StartSubItem(s.Controller, t);
@@ -267,9 +263,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteGameTutorialData(GameTutorialData s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(GameTutorialData))
 			ThrowUnexpectedSubtype(typeof(GameTutorialData), s.GetType());
+		SubItemToken token;
 		if (s.ConditionScript != null) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			ProtoWriter.WriteString(s.ConditionScript, t);
@@ -388,9 +384,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteMissionTypeData(MissionTypeData s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(MissionTypeData))
 			ThrowUnexpectedSubtype(typeof(MissionTypeData), s.GetType());
+		SubItemToken token;
 		if (s.WaveType != null) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			ProtoWriter.WriteString(s.WaveType, t);
@@ -478,9 +474,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteWaveList(WaveList s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(WaveList))
 			ThrowUnexpectedSubtype(typeof(WaveList), s.GetType());
+		SubItemToken token;
 		if (s.WaveRange != null) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			token = ProtoWriter.StartSubItem(s.WaveRange, t);
@@ -586,9 +582,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteDecorData(DecorData s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(DecorData))
 			ThrowUnexpectedSubtype(typeof(DecorData), s.GetType());
+		SubItemToken token;
 		if (s.Decors != null) foreach (string item in s.Decors) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			ProtoWriter.WriteString(item, t);
@@ -764,9 +760,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteGachaDropData(GachaDropData s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(GachaDropData))
 			ThrowUnexpectedSubtype(typeof(GachaDropData), s.GetType());
+		SubItemToken token;
 		if (s.ContentData != null) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			token = ProtoWriter.StartSubItem(s.ContentData, t);
@@ -803,9 +799,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteBattleStats(BattleStats s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(BattleStats))
 			ThrowUnexpectedSubtype(typeof(BattleStats), s.GetType());
+		SubItemToken token;
 		if (s.Visual != null) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			ProtoWriter.WriteString(s.Visual, t);
@@ -943,9 +939,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteFireInterface(FireInterface s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(FireInterface))
 			ThrowUnexpectedSubtype(typeof(FireInterface), s.GetType());
+		SubItemToken token;
 		if (s.Vector != null) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			token = ProtoWriter.StartSubItem(s.Vector, t);
@@ -1007,9 +1003,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteSpawnTypeData(SpawnTypeData s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(SpawnTypeData))
 			ThrowUnexpectedSubtype(typeof(SpawnTypeData), s.GetType());
+		SubItemToken token;
 		if (s.SpawnType != null) foreach (SpawnTypeClass item in s.SpawnType) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			token = ProtoWriter.StartSubItem(item, t);
@@ -1087,9 +1083,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteShotData(ShotData s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(ShotData))
 			ThrowUnexpectedSubtype(typeof(ShotData), s.GetType());
+		SubItemToken token;
 		if (s.FireInterface != null) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			token = ProtoWriter.StartSubItem(s.FireInterface, t);
@@ -1209,9 +1205,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteAnimationCurveData(AnimationCurveData s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(AnimationCurveData))
 			ThrowUnexpectedSubtype(typeof(AnimationCurveData), s.GetType());
+		SubItemToken token;
 		if (s.Keyframes != null) foreach (KeyframeData item in s.Keyframes) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			token = ProtoWriter.StartSubItem(item, t);
@@ -1296,9 +1292,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteUnitPool(UnitPool s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(UnitPool))
 			ThrowUnexpectedSubtype(typeof(UnitPool), s.GetType());
+		SubItemToken token;
 		if (s.SpawnType != 0) {
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, t);
 			ProtoWriter.WriteInt32((int)s.SpawnType, t);
@@ -1336,9 +1332,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteMissionContentGenerator(MissionContentGenerator s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(MissionContentGenerator))
 			ThrowUnexpectedSubtype(typeof(MissionContentGenerator), s.GetType());
+		SubItemToken token;
 		if (s.Level != 0) {
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, t);
 			ProtoWriter.WriteInt32(s.Level, t);
@@ -1382,9 +1378,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteMissionWaveGenerator(MissionWaveGenerator s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(MissionWaveGenerator))
 			ThrowUnexpectedSubtype(typeof(MissionWaveGenerator), s.GetType());
+		SubItemToken token;
 		if (s.MaxEnemiesCount != 0) {
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, t);
 			ProtoWriter.WriteInt32(s.MaxEnemiesCount, t);
@@ -1501,9 +1497,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteColorMember(GraphicData.ColorMember s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(GraphicData.ColorMember))
 			ThrowUnexpectedSubtype(typeof(GraphicData.ColorMember), s.GetType());
+		SubItemToken token;
 		if (s.ID != null) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			ProtoWriter.WriteString(s.ID, t);
@@ -1543,9 +1539,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void WriteMissionType(PlanetProgressionData.MissionType s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(PlanetProgressionData.MissionType))
 			ThrowUnexpectedSubtype(typeof(PlanetProgressionData.MissionType), s.GetType());
+		SubItemToken token;
 		if (s.Mission != null) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			token = ProtoWriter.StartSubItem(s.Mission, t);
@@ -1794,9 +1790,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void Write(WeightedItem<MissionTypeData> s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(WeightedItem<MissionTypeData>))
 			ThrowUnexpectedSubtype(typeof(WeightedItem<MissionTypeData>), s.GetType());
+		SubItemToken token;
 		if (s.Weight != 0f) {
 			ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, t);
 			ProtoWriter.WriteSingle(s.Weight, t);
@@ -1947,9 +1943,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void Write(WeightedItem<MissionPlanetData.MissionPlanetType> s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(WeightedItem<MissionPlanetData.MissionPlanetType>))
 			ThrowUnexpectedSubtype(typeof(WeightedItem<MissionPlanetData.MissionPlanetType>), s.GetType());
+		SubItemToken token;
 		if (s.Weight != 0f) {
 			ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, t);
 			ProtoWriter.WriteSingle(s.Weight, t);
@@ -1986,9 +1982,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void Write(WeightedItem<MissionContentGenerator> s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(WeightedItem<MissionContentGenerator>))
 			ThrowUnexpectedSubtype(typeof(WeightedItem<MissionContentGenerator>), s.GetType());
+		SubItemToken token;
 		if (s.Weight != 0f) {
 			ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, t);
 			ProtoWriter.WriteSingle(s.Weight, t);
@@ -2025,9 +2021,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void Write(DictItem<DrawConfig<string>> s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(DictItem<DrawConfig<string>>))
 			ThrowUnexpectedSubtype(typeof(DictItem<DrawConfig<string>>), s.GetType());
+		SubItemToken token;
 		if (s.Key != null) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
 			ProtoWriter.WriteString(s.Key, t);
@@ -2067,9 +2063,9 @@ public sealed partial class ProtobufSerializer : TypeModel
 	}
 
 	private static void Write(WeightedItem<MissionWaveGenerator> s, ProtoWriter t){
-		SubItemToken token;
 		if (s.GetType() != typeof(WeightedItem<MissionWaveGenerator>))
 			ThrowUnexpectedSubtype(typeof(WeightedItem<MissionWaveGenerator>), s.GetType());
+		SubItemToken token;
 		if (s.Weight != 0f) {
 			ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, t);
 			ProtoWriter.WriteSingle(s.Weight, t);
