@@ -285,6 +285,10 @@ namespace StarLord.Data
         }
     };
 
+    /// <summary>
+    /// A subtype of its WeightedItem root: its fields go in their own nested message under the
+    /// root's subtype tag 100, so tag 1 here does not clash with Weight.
+    /// </summary>
     [ProtoContract]
     public class WeightedConditionalItem<T> : WeightedItem<T>
     {
@@ -292,6 +296,9 @@ namespace StarLord.Data
         public string ConditionScript { get; set; }
     };
 
+    /// <summary>
+    /// Numbered like WeightedConditionalItem: tag 1 is inside the subtype message under tag 100.
+    /// </summary>
     [ProtoContract]
     public class WeightedConditionsItem<T> : WeightedItem<T>
     {
