@@ -14,8 +14,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 		while ((fieldNumber = source.ReadFieldHeader()) > 0) {
 			bool isId = fieldNumber == 1;
 			if (isId) {
-				bool isNull = instance == null;
-				if (isNull) {
+				if (instance == null) {
 					// The base record is never created here. An ID arriving while no record exists
 					// throws before the string is read. protobuf-net writes the subtype field
 					// before the base fields, so in data it wrote, the record already exists by
@@ -42,9 +41,6 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 					// it, passes the is test and is read in place.
 					bool mustMerge = instance != null && !(instance is global::StarLord.Data.ConditionData);
 					if (mustMerge) {
-						ProtoBuf.ProtoReader protoReader = source;
-						global::SolvaRexData.GameData gameData = instance;
-						ProtoBuf.ProtoReader mergeReader = protoReader;
 						global::StarLord.Data.ConditionData conditionData = new global::StarLord.Data.ConditionData();
 						// The new object is registered with the reader before Merge fills it, so
 						// reference tracking inside this message points at the object that is
@@ -55,7 +51,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 						// return value replaces instance. From here on the object the caller
 						// passed in is no longer the result, so callers must use the value this
 						// method returns.
-						instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, conditionData);
+						instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, conditionData);
 					}
 					// The sub-message's payload is read only between StartSubItem and EndSubItem.
 					// The token limits the reader to this sub-message, so the subtype reader stops
@@ -78,12 +74,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 						// keeps the values read for the earlier type as far as Merge carries them.
 						bool mustMerge = instance != null && !(instance is global::StarLord.Data.BehaviourData);
 						if (mustMerge) {
-							ProtoBuf.ProtoReader protoReader = source;
-							global::SolvaRexData.GameData gameData = instance;
-							ProtoBuf.ProtoReader mergeReader = protoReader;
 							global::StarLord.Data.BehaviourData behaviourData = new global::StarLord.Data.BehaviourData();
 							global::ProtoBuf.ProtoReader.NoteObject(behaviourData, source);
-							instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, behaviourData);
+							instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, behaviourData);
 						}
 						ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 						// As with every branch, the subtype reader must be called with the same
@@ -96,12 +89,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 						if (isBossArmData) {
 							bool mustMerge = instance != null && !(instance is global::StarLord.Data.BossArmData);
 							if (mustMerge) {
-								ProtoBuf.ProtoReader protoReader = source;
-								global::SolvaRexData.GameData gameData = instance;
-								ProtoBuf.ProtoReader mergeReader = protoReader;
 								global::StarLord.Data.BossArmData bossArmData = new global::StarLord.Data.BossArmData();
 								global::ProtoBuf.ProtoReader.NoteObject(bossArmData, source);
-								instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, bossArmData);
+								instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, bossArmData);
 							}
 							ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 							instance = global::ProtobufSerializer.ReadBossArmData((global::StarLord.Data.BossArmData)instance, source);
@@ -111,12 +101,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 							if (isEventMap) {
 								bool mustMerge = instance != null && !(instance is global::StarLord.Data.EventMap);
 								if (mustMerge) {
-									ProtoBuf.ProtoReader protoReader = source;
-									global::SolvaRexData.GameData gameData = instance;
-									ProtoBuf.ProtoReader mergeReader = protoReader;
 									global::StarLord.Data.EventMap eventMap = new global::StarLord.Data.EventMap();
 									global::ProtoBuf.ProtoReader.NoteObject(eventMap, source);
-									instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, eventMap);
+									instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, eventMap);
 								}
 								ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 								instance = global::ProtobufSerializer.ReadEventMap((global::StarLord.Data.EventMap)instance, source);
@@ -126,12 +113,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 								if (isGameTutorialFlowData) {
 									bool mustMerge = instance != null && !(instance is global::StarLord.Data.GameTutorialFlowData);
 									if (mustMerge) {
-										ProtoBuf.ProtoReader protoReader = source;
-										global::SolvaRexData.GameData gameData = instance;
-										ProtoBuf.ProtoReader mergeReader = protoReader;
 										global::StarLord.Data.GameTutorialFlowData gameTutorialFlowData = new global::StarLord.Data.GameTutorialFlowData();
 										global::ProtoBuf.ProtoReader.NoteObject(gameTutorialFlowData, source);
-										instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, gameTutorialFlowData);
+										instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, gameTutorialFlowData);
 									}
 									ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 									instance = global::ProtobufSerializer.ReadGameTutorialFlowData((global::StarLord.Data.GameTutorialFlowData)instance, source);
@@ -141,12 +125,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 									if (isTutorialFlowData) {
 										bool mustMerge = instance != null && !(instance is global::StarLord.Data.TutorialFlowData);
 										if (mustMerge) {
-											ProtoBuf.ProtoReader protoReader = source;
-											global::SolvaRexData.GameData gameData = instance;
-											ProtoBuf.ProtoReader mergeReader = protoReader;
 											global::StarLord.Data.TutorialFlowData tutorialFlowData = new global::StarLord.Data.TutorialFlowData();
 											global::ProtoBuf.ProtoReader.NoteObject(tutorialFlowData, source);
-											instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, tutorialFlowData);
+											instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, tutorialFlowData);
 										}
 										ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 										instance = global::ProtobufSerializer.ReadTutorialFlowData((global::StarLord.Data.TutorialFlowData)instance, source);
@@ -156,12 +137,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 										if (isTutorialData) {
 											bool mustMerge = instance != null && !(instance is global::StarLord.Data.TutorialData);
 											if (mustMerge) {
-												ProtoBuf.ProtoReader protoReader = source;
-												global::SolvaRexData.GameData gameData = instance;
-												ProtoBuf.ProtoReader mergeReader = protoReader;
 												global::StarLord.Data.TutorialData tutorialData = new global::StarLord.Data.TutorialData();
 												global::ProtoBuf.ProtoReader.NoteObject(tutorialData, source);
-												instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, tutorialData);
+												instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, tutorialData);
 											}
 											ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 											instance = global::ProtobufSerializer.ReadTutorialData((global::StarLord.Data.TutorialData)instance, source);
@@ -171,12 +149,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 											if (isMissionsData) {
 												bool mustMerge = instance != null && !(instance is global::StarLord.Data.MissionsData);
 												if (mustMerge) {
-													ProtoBuf.ProtoReader protoReader = source;
-													global::SolvaRexData.GameData gameData = instance;
-													ProtoBuf.ProtoReader mergeReader = protoReader;
 													global::StarLord.Data.MissionsData missionsData = new global::StarLord.Data.MissionsData();
 													global::ProtoBuf.ProtoReader.NoteObject(missionsData, source);
-													instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, missionsData);
+													instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, missionsData);
 												}
 												ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 												instance = global::ProtobufSerializer.ReadMissionsData((global::StarLord.Data.MissionsData)instance, source);
@@ -186,12 +161,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 												if (isUnitsPoolData) {
 													bool mustMerge = instance != null && !(instance is global::StarLord.Data.UnitsPoolData);
 													if (mustMerge) {
-														ProtoBuf.ProtoReader protoReader = source;
-														global::SolvaRexData.GameData gameData = instance;
-														ProtoBuf.ProtoReader mergeReader = protoReader;
 														global::StarLord.Data.UnitsPoolData unitsPoolData = new global::StarLord.Data.UnitsPoolData();
 														global::ProtoBuf.ProtoReader.NoteObject(unitsPoolData, source);
-														instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, unitsPoolData);
+														instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, unitsPoolData);
 													}
 													ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 													instance = global::ProtobufSerializer.ReadUnitsPoolData((global::StarLord.Data.UnitsPoolData)instance, source);
@@ -207,12 +179,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 														// returned.
 														bool mustMerge = instance != null && !(instance is global::StarLord.Data.WaveData);
 														if (mustMerge) {
-															ProtoBuf.ProtoReader protoReader = source;
-															global::SolvaRexData.GameData gameData = instance;
-															ProtoBuf.ProtoReader mergeReader = protoReader;
 															global::StarLord.Data.WaveData waveData = new global::StarLord.Data.WaveData();
 															global::ProtoBuf.ProtoReader.NoteObject(waveData, source);
-															instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, waveData);
+															instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, waveData);
 														}
 														ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 														instance = global::ProtobufSerializer.ReadWaveData((global::StarLord.Data.WaveData)instance, source);
@@ -222,12 +191,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 														if (isShopCategoryData) {
 															bool mustMerge = instance != null && !(instance is global::StarLord.Data.ShopCategoryData);
 															if (mustMerge) {
-																ProtoBuf.ProtoReader protoReader = source;
-																global::SolvaRexData.GameData gameData = instance;
-																ProtoBuf.ProtoReader mergeReader = protoReader;
 																global::StarLord.Data.ShopCategoryData shopCategoryData = new global::StarLord.Data.ShopCategoryData();
 																global::ProtoBuf.ProtoReader.NoteObject(shopCategoryData, source);
-																instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, shopCategoryData);
+																instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, shopCategoryData);
 															}
 															ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 															instance = global::ProtobufSerializer.ReadShopCategoryData((global::StarLord.Data.ShopCategoryData)instance, source);
@@ -243,12 +209,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 																// field 1 arrives.
 																bool mustMerge = instance != null && !(instance is global::StarLord.Data.ShopItemData);
 																if (mustMerge) {
-																	ProtoBuf.ProtoReader protoReader = source;
-																	global::SolvaRexData.GameData gameData = instance;
-																	ProtoBuf.ProtoReader mergeReader = protoReader;
 																	global::StarLord.Data.ShopItemData shopItemData = new global::StarLord.Data.ShopItemData();
 																	global::ProtoBuf.ProtoReader.NoteObject(shopItemData, source);
-																	instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, shopItemData);
+																	instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, shopItemData);
 																}
 																ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 																instance = global::ProtobufSerializer.ReadShopItemData((global::StarLord.Data.ShopItemData)instance, source);
@@ -258,12 +221,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 																if (isSkillData) {
 																	bool mustMerge = instance != null && !(instance is global::StarLord.Data.SkillData);
 																	if (mustMerge) {
-																		ProtoBuf.ProtoReader protoReader = source;
-																		global::SolvaRexData.GameData gameData = instance;
-																		ProtoBuf.ProtoReader mergeReader = protoReader;
 																		global::StarLord.Data.SkillData skillData = new global::StarLord.Data.SkillData();
 																		global::ProtoBuf.ProtoReader.NoteObject(skillData, source);
-																		instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, skillData);
+																		instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, skillData);
 																	}
 																	ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 																	instance = global::ProtobufSerializer.ReadSkillData((global::StarLord.Data.SkillData)instance, source);
@@ -273,12 +233,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 																	if (isLevelUpTableData) {
 																		bool mustMerge = instance != null && !(instance is global::StarLord.Data.LevelUpTableData);
 																		if (mustMerge) {
-																			ProtoBuf.ProtoReader protoReader = source;
-																			global::SolvaRexData.GameData gameData = instance;
-																			ProtoBuf.ProtoReader mergeReader = protoReader;
 																			global::StarLord.Data.LevelUpTableData levelUpTableData = new global::StarLord.Data.LevelUpTableData();
 																			global::ProtoBuf.ProtoReader.NoteObject(levelUpTableData, source);
-																			instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, levelUpTableData);
+																			instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, levelUpTableData);
 																		}
 																		ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 																		instance = global::ProtobufSerializer.ReadLevelUpTableData((global::StarLord.Data.LevelUpTableData)instance, source);
@@ -288,12 +245,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 																		if (isCollectionLineData) {
 																			bool mustMerge = instance != null && !(instance is global::StarLord.Data.CollectionLineData);
 																			if (mustMerge) {
-																				ProtoBuf.ProtoReader protoReader = source;
-																				global::SolvaRexData.GameData gameData = instance;
-																				ProtoBuf.ProtoReader mergeReader = protoReader;
 																				global::StarLord.Data.CollectionLineData collectionLineData = new global::StarLord.Data.CollectionLineData();
 																				global::ProtoBuf.ProtoReader.NoteObject(collectionLineData, source);
-																				instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, collectionLineData);
+																				instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, collectionLineData);
 																			}
 																			ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 																			instance = global::ProtobufSerializer.ReadCollectionLineData((global::StarLord.Data.CollectionLineData)instance, source);
@@ -303,12 +257,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 																			if (isCollectionGroupData) {
 																				bool mustMerge = instance != null && !(instance is global::StarLord.Data.CollectionGroupData);
 																				if (mustMerge) {
-																					ProtoBuf.ProtoReader protoReader = source;
-																					global::SolvaRexData.GameData gameData = instance;
-																					ProtoBuf.ProtoReader mergeReader = protoReader;
 																					global::StarLord.Data.CollectionGroupData collectionGroupData = new global::StarLord.Data.CollectionGroupData();
 																					global::ProtoBuf.ProtoReader.NoteObject(collectionGroupData, source);
-																					instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, collectionGroupData);
+																					instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, collectionGroupData);
 																				}
 																				ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 																				instance = global::ProtobufSerializer.ReadCollectionGroupData((global::StarLord.Data.CollectionGroupData)instance, source);
@@ -318,12 +269,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 																				if (isPlanetData) {
 																					bool mustMerge = instance != null && !(instance is global::StarLord.Data.PlanetData);
 																					if (mustMerge) {
-																						ProtoBuf.ProtoReader protoReader = source;
-																						global::SolvaRexData.GameData gameData = instance;
-																						ProtoBuf.ProtoReader mergeReader = protoReader;
 																						global::StarLord.Data.PlanetData planetData = new global::StarLord.Data.PlanetData();
 																						global::ProtoBuf.ProtoReader.NoteObject(planetData, source);
-																						instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, planetData);
+																						instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, planetData);
 																					}
 																					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 																					instance = global::ProtobufSerializer.ReadPlanetData((global::StarLord.Data.PlanetData)instance, source);
@@ -333,12 +281,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 																					if (isSkyBoxData) {
 																						bool mustMerge = instance != null && !(instance is global::StarLord.Data.SkyBoxData);
 																						if (mustMerge) {
-																							ProtoBuf.ProtoReader protoReader = source;
-																							global::SolvaRexData.GameData gameData = instance;
-																							ProtoBuf.ProtoReader mergeReader = protoReader;
 																							global::StarLord.Data.SkyBoxData skyBoxData = new global::StarLord.Data.SkyBoxData();
 																							global::ProtoBuf.ProtoReader.NoteObject(skyBoxData, source);
-																							instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, skyBoxData);
+																							instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, skyBoxData);
 																						}
 																						ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 																						instance = global::ProtobufSerializer.ReadSkyBoxData((global::StarLord.Data.SkyBoxData)instance, source);
@@ -348,12 +293,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 																						if (isFxData) {
 																							bool mustMerge = instance != null && !(instance is global::StarLord.Data.FxData);
 																							if (mustMerge) {
-																								ProtoBuf.ProtoReader protoReader = source;
-																								global::SolvaRexData.GameData gameData = instance;
-																								ProtoBuf.ProtoReader mergeReader = protoReader;
 																								global::StarLord.Data.FxData fxData = new global::StarLord.Data.FxData();
 																								global::ProtoBuf.ProtoReader.NoteObject(fxData, source);
-																								instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, fxData);
+																								instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, fxData);
 																							}
 																							ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 																							instance = global::ProtobufSerializer.ReadFxData((global::StarLord.Data.FxData)instance, source);
@@ -363,12 +305,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 																							if (isEnvironmentData) {
 																								bool mustMerge = instance != null && !(instance is global::StarLord.Data.EnvironmentData);
 																								if (mustMerge) {
-																									ProtoBuf.ProtoReader protoReader = source;
-																									global::SolvaRexData.GameData gameData = instance;
-																									ProtoBuf.ProtoReader mergeReader = protoReader;
 																									global::StarLord.Data.EnvironmentData environmentData = new global::StarLord.Data.EnvironmentData();
 																									global::ProtoBuf.ProtoReader.NoteObject(environmentData, source);
-																									instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, environmentData);
+																									instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, environmentData);
 																								}
 																								ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 																								instance = global::ProtobufSerializer.ReadEnvironmentData((global::StarLord.Data.EnvironmentData)instance, source);
@@ -378,12 +317,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 																								if (isGachaData) {
 																									bool mustMerge = instance != null && !(instance is global::StarLord.Data.GachaData);
 																									if (mustMerge) {
-																										ProtoBuf.ProtoReader protoReader = source;
-																										global::SolvaRexData.GameData gameData = instance;
-																										ProtoBuf.ProtoReader mergeReader = protoReader;
 																										global::StarLord.Data.GachaData gachaData = new global::StarLord.Data.GachaData();
 																										global::ProtoBuf.ProtoReader.NoteObject(gachaData, source);
-																										instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, gachaData);
+																										instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, gachaData);
 																									}
 																									ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 																									instance = global::ProtobufSerializer.ReadGachaData((global::StarLord.Data.GachaData)instance, source);
@@ -393,12 +329,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 																									if (isProjectileData) {
 																										bool mustMerge = instance != null && !(instance is global::StarLord.Data.ProjectileData);
 																										if (mustMerge) {
-																											ProtoBuf.ProtoReader protoReader = source;
-																											global::SolvaRexData.GameData gameData = instance;
-																											ProtoBuf.ProtoReader mergeReader = protoReader;
 																											global::StarLord.Data.ProjectileData projectileData = new global::StarLord.Data.ProjectileData();
 																											global::ProtoBuf.ProtoReader.NoteObject(projectileData, source);
-																											instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, projectileData);
+																											instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, projectileData);
 																										}
 																										ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 																										instance = global::ProtobufSerializer.ReadProjectileData((global::StarLord.Data.ProjectileData)instance, source);
@@ -408,12 +341,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 																										if (isScriptData) {
 																											bool mustMerge = instance != null && !(instance is global::StarLord.Data.ScriptData);
 																											if (mustMerge) {
-																												ProtoBuf.ProtoReader protoReader = source;
-																												global::SolvaRexData.GameData gameData = instance;
-																												ProtoBuf.ProtoReader mergeReader = protoReader;
 																												global::StarLord.Data.ScriptData scriptData = new global::StarLord.Data.ScriptData();
 																												global::ProtoBuf.ProtoReader.NoteObject(scriptData, source);
-																												instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, scriptData);
+																												instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, scriptData);
 																											}
 																											ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 																											instance = global::ProtobufSerializer.ReadScriptData((global::StarLord.Data.ScriptData)instance, source);
@@ -423,12 +353,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 																											if (isElementData) {
 																												bool mustMerge = instance != null && !(instance is global::StarLord.Data.ElementData);
 																												if (mustMerge) {
-																													ProtoBuf.ProtoReader protoReader = source;
-																													global::SolvaRexData.GameData gameData = instance;
-																													ProtoBuf.ProtoReader mergeReader = protoReader;
 																													global::StarLord.Data.ElementData elementData = new global::StarLord.Data.ElementData();
 																													global::ProtoBuf.ProtoReader.NoteObject(elementData, source);
-																													instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, elementData);
+																													instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, elementData);
 																												}
 																												ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 																												instance = global::ProtobufSerializer.ReadElementData((global::StarLord.Data.ElementData)instance, source);
@@ -438,12 +365,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 																												if (isFireInterfaceData) {
 																													bool mustMerge = instance != null && !(instance is global::StarLord.Data.FireInterfaceData);
 																													if (mustMerge) {
-																														ProtoBuf.ProtoReader protoReader = source;
-																														global::SolvaRexData.GameData gameData = instance;
-																														ProtoBuf.ProtoReader mergeReader = protoReader;
 																														global::StarLord.Data.FireInterfaceData fireInterfaceData = new global::StarLord.Data.FireInterfaceData();
 																														global::ProtoBuf.ProtoReader.NoteObject(fireInterfaceData, source);
-																														instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, fireInterfaceData);
+																														instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, fireInterfaceData);
 																													}
 																													ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 																													instance = global::ProtobufSerializer.ReadFireInterfaceData((global::StarLord.Data.FireInterfaceData)instance, source);
@@ -459,12 +383,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 																														// PilotData.
 																														bool mustMerge = instance != null && !(instance is global::StarLord.Data.PilotData);
 																														if (mustMerge) {
-																															ProtoBuf.ProtoReader protoReader = source;
-																															global::SolvaRexData.GameData gameData = instance;
-																															ProtoBuf.ProtoReader mergeReader = protoReader;
 																															global::StarLord.Data.PilotData pilotData = new global::StarLord.Data.PilotData();
 																															global::ProtoBuf.ProtoReader.NoteObject(pilotData, source);
-																															instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, pilotData);
+																															instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, pilotData);
 																														}
 																														ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 																														instance = global::ProtobufSerializer.ReadPilotData((global::StarLord.Data.PilotData)instance, source);
@@ -474,12 +395,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 																														if (isDroneData) {
 																															bool mustMerge = instance != null && !(instance is global::StarLord.Data.DroneData);
 																															if (mustMerge) {
-																																ProtoBuf.ProtoReader protoReader = source;
-																																global::SolvaRexData.GameData gameData = instance;
-																																ProtoBuf.ProtoReader mergeReader = protoReader;
 																																global::StarLord.Data.DroneData droneData = new global::StarLord.Data.DroneData();
 																																global::ProtoBuf.ProtoReader.NoteObject(droneData, source);
-																																instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, droneData);
+																																instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, droneData);
 																															}
 																															ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 																															instance = global::ProtobufSerializer.ReadDroneData((global::StarLord.Data.DroneData)instance, source);
@@ -489,12 +407,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 																															if (isSpawnInterface) {
 																																bool mustMerge = instance != null && !(instance is global::StarLord.Data.SpawnInterface);
 																																if (mustMerge) {
-																																	ProtoBuf.ProtoReader protoReader = source;
-																																	global::SolvaRexData.GameData gameData = instance;
-																																	ProtoBuf.ProtoReader mergeReader = protoReader;
 																																	global::StarLord.Data.SpawnInterface spawnInterface = new global::StarLord.Data.SpawnInterface();
 																																	global::ProtoBuf.ProtoReader.NoteObject(spawnInterface, source);
-																																	instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, spawnInterface);
+																																	instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, spawnInterface);
 																																}
 																																ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 																																// SpawnInterface follows the same replace-and-merge
@@ -506,12 +421,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 																																if (isShotTypeData) {
 																																	bool mustMerge = instance != null && !(instance is global::StarLord.Data.ShotTypeData);
 																																	if (mustMerge) {
-																																		ProtoBuf.ProtoReader protoReader = source;
-																																		global::SolvaRexData.GameData gameData = instance;
-																																		ProtoBuf.ProtoReader mergeReader = protoReader;
 																																		global::StarLord.Data.ShotTypeData shotTypeData = new global::StarLord.Data.ShotTypeData();
 																																		global::ProtoBuf.ProtoReader.NoteObject(shotTypeData, source);
-																																		instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, shotTypeData);
+																																		instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, shotTypeData);
 																																	}
 																																	ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 																																	instance = global::ProtobufSerializer.ReadShotTypeData((global::StarLord.Data.ShotTypeData)instance, source);
@@ -521,12 +433,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 																																	if (isPlanetProgressionData) {
 																																		bool mustMerge = instance != null && !(instance is global::StarLord.Data.PlanetProgressionData);
 																																		if (mustMerge) {
-																																			ProtoBuf.ProtoReader protoReader = source;
-																																			global::SolvaRexData.GameData gameData = instance;
-																																			ProtoBuf.ProtoReader mergeReader = protoReader;
 																																			global::StarLord.Data.PlanetProgressionData planetProgressionData = new global::StarLord.Data.PlanetProgressionData();
 																																			global::ProtoBuf.ProtoReader.NoteObject(planetProgressionData, source);
-																																			instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, planetProgressionData);
+																																			instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, planetProgressionData);
 																																		}
 																																		ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 																																		instance = global::ProtobufSerializer.ReadPlanetProgressionData((global::StarLord.Data.PlanetProgressionData)instance, source);
@@ -536,12 +445,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 																																		if (isMissionPlanetData) {
 																																			bool mustMerge = instance != null && !(instance is global::StarLord.Data.MissionPlanetData);
 																																			if (mustMerge) {
-																																				ProtoBuf.ProtoReader protoReader = source;
-																																				global::SolvaRexData.GameData gameData = instance;
-																																				ProtoBuf.ProtoReader mergeReader = protoReader;
 																																				global::StarLord.Data.MissionPlanetData missionPlanetData = new global::StarLord.Data.MissionPlanetData();
 																																				global::ProtoBuf.ProtoReader.NoteObject(missionPlanetData, source);
-																																				instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, missionPlanetData);
+																																				instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, missionPlanetData);
 																																			}
 																																			ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 																																			instance = global::ProtobufSerializer.ReadMissionPlanetData((global::StarLord.Data.MissionPlanetData)instance, source);
@@ -551,12 +457,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 																																			if (isMissionWaveData) {
 																																				bool mustMerge = instance != null && !(instance is global::StarLord.Data.MissionWaveData);
 																																				if (mustMerge) {
-																																					ProtoBuf.ProtoReader protoReader = source;
-																																					global::SolvaRexData.GameData gameData = instance;
-																																					ProtoBuf.ProtoReader mergeReader = protoReader;
 																																					global::StarLord.Data.MissionWaveData missionWaveData = new global::StarLord.Data.MissionWaveData();
 																																					global::ProtoBuf.ProtoReader.NoteObject(missionWaveData, source);
-																																					instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, missionWaveData);
+																																					instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, missionWaveData);
 																																				}
 																																				ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 																																				instance = global::ProtobufSerializer.ReadMissionWaveData((global::StarLord.Data.MissionWaveData)instance, source);
@@ -566,12 +469,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 																																				if (isPilotBossData) {
 																																					bool mustMerge = instance != null && !(instance is global::StarLord.Data.PilotBossData);
 																																					if (mustMerge) {
-																																						ProtoBuf.ProtoReader protoReader = source;
-																																						global::SolvaRexData.GameData gameData = instance;
-																																						ProtoBuf.ProtoReader mergeReader = protoReader;
 																																						global::StarLord.Data.PilotBossData pilotBossData = new global::StarLord.Data.PilotBossData();
 																																						global::ProtoBuf.ProtoReader.NoteObject(pilotBossData, source);
-																																						instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, pilotBossData);
+																																						instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, pilotBossData);
 																																					}
 																																					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 																																					instance = global::ProtobufSerializer.ReadPilotBossData((global::StarLord.Data.PilotBossData)instance, source);
@@ -581,12 +481,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 																																					if (isXpTableData) {
 																																						bool mustMerge = instance != null && !(instance is global::StarLord.Data.XpTableData);
 																																						if (mustMerge) {
-																																							ProtoBuf.ProtoReader protoReader = source;
-																																							global::SolvaRexData.GameData gameData = instance;
-																																							ProtoBuf.ProtoReader mergeReader = protoReader;
 																																							global::StarLord.Data.XpTableData xpTableData = new global::StarLord.Data.XpTableData();
 																																							global::ProtoBuf.ProtoReader.NoteObject(xpTableData, source);
-																																							instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, xpTableData);
+																																							instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, xpTableData);
 																																						}
 																																						ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 																																						instance = global::ProtobufSerializer.ReadXpTableData((global::StarLord.Data.XpTableData)instance, source);
@@ -596,12 +493,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 																																						if (isEvoRecipeData) {
 																																							bool mustMerge = instance != null && !(instance is global::StarLord.Data.EvoRecipeData);
 																																							if (mustMerge) {
-																																								ProtoBuf.ProtoReader protoReader = source;
-																																								global::SolvaRexData.GameData gameData = instance;
-																																								ProtoBuf.ProtoReader mergeReader = protoReader;
 																																								global::StarLord.Data.EvoRecipeData evoRecipeData = new global::StarLord.Data.EvoRecipeData();
 																																								global::ProtoBuf.ProtoReader.NoteObject(evoRecipeData, source);
-																																								instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, evoRecipeData);
+																																								instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, evoRecipeData);
 																																							}
 																																							ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 																																							instance = global::ProtobufSerializer.ReadEvoRecipeData((global::StarLord.Data.EvoRecipeData)instance, source);
@@ -611,12 +505,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 																																							if (isJobData) {
 																																								bool mustMerge = instance != null && !(instance is global::StarLord.Data.JobData);
 																																								if (mustMerge) {
-																																									ProtoBuf.ProtoReader protoReader = source;
-																																									global::SolvaRexData.GameData gameData = instance;
-																																									ProtoBuf.ProtoReader mergeReader = protoReader;
 																																									global::StarLord.Data.JobData jobData = new global::StarLord.Data.JobData();
 																																									global::ProtoBuf.ProtoReader.NoteObject(jobData, source);
-																																									instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, jobData);
+																																									instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, jobData);
 																																								}
 																																								ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 																																								instance = global::ProtobufSerializer.ReadJobData((global::StarLord.Data.JobData)instance, source);
@@ -630,12 +521,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 																																									// to a GameData variable.
 																																									bool mustMerge = instance != null && !(instance is global::Framework.Data.SoundData);
 																																									if (mustMerge) {
-																																										ProtoBuf.ProtoReader protoReader = source;
-																																										global::SolvaRexData.GameData gameData = instance;
-																																										ProtoBuf.ProtoReader mergeReader = protoReader;
 																																										global::Framework.Data.SoundData soundData = new global::Framework.Data.SoundData();
 																																										global::ProtoBuf.ProtoReader.NoteObject(soundData, source);
-																																										instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, soundData);
+																																										instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, soundData);
 																																									}
 																																									ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 																																									instance = global::ProtobufSerializer.ReadSoundData((global::Framework.Data.SoundData)instance, source);
@@ -648,12 +536,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 																																										// RangedRewardData avoids the merge.
 																																										bool mustMerge = instance != null && !(instance is global::StarLord.Data.DropTableConditionsData<global::StarLord.Data.RangedRewardData>);
 																																										if (mustMerge) {
-																																											ProtoBuf.ProtoReader protoReader = source;
-																																											global::SolvaRexData.GameData gameData = instance;
-																																											ProtoBuf.ProtoReader mergeReader = protoReader;
 																																											StarLord.Data.DropTableConditionsData<global::StarLord.Data.RangedRewardData> dropTableConditionsData = new global::StarLord.Data.DropTableConditionsData<global::StarLord.Data.RangedRewardData>();
 																																											global::ProtoBuf.ProtoReader.NoteObject(dropTableConditionsData, source);
-																																											instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, dropTableConditionsData);
+																																											instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, dropTableConditionsData);
 																																										}
 																																										ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 																																										// The cast must name the same closed generic type as
@@ -672,12 +557,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 																																											// message goes through Merge.
 																																											bool mustMerge = instance != null && !(instance is global::StarLord.Data.DropTableData<global::StarLord.Data.MissionContentGenerator>);
 																																											if (mustMerge) {
-																																												ProtoBuf.ProtoReader protoReader = source;
-																																												global::SolvaRexData.GameData gameData = instance;
-																																												ProtoBuf.ProtoReader mergeReader = protoReader;
 																																												StarLord.Data.DropTableData<global::StarLord.Data.MissionContentGenerator> dropTableData = new global::StarLord.Data.DropTableData<global::StarLord.Data.MissionContentGenerator>();
 																																												global::ProtoBuf.ProtoReader.NoteObject(dropTableData, source);
-																																												instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, dropTableData);
+																																												instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, dropTableData);
 																																											}
 																																											ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 																																											// The closed type of the cast picks which
@@ -692,12 +574,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 																																											if (isMissionWaveDropTable) {
 																																												bool mustMerge = instance != null && !(instance is global::StarLord.Data.DropTableData<global::StarLord.Data.MissionWaveGenerator>);
 																																												if (mustMerge) {
-																																													ProtoBuf.ProtoReader protoReader = source;
-																																													global::SolvaRexData.GameData gameData = instance;
-																																													ProtoBuf.ProtoReader mergeReader = protoReader;
 																																													StarLord.Data.DropTableData<global::StarLord.Data.MissionWaveGenerator> dropTableData = new global::StarLord.Data.DropTableData<global::StarLord.Data.MissionWaveGenerator>();
 																																													global::ProtoBuf.ProtoReader.NoteObject(dropTableData, source);
-																																													instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, dropTableData);
+																																													instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, dropTableData);
 																																												}
 																																												ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 																																												// This is the same overload choice as field 3900,
@@ -711,12 +590,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 																																													// above 4100 falls through to the skip branch below.
 																																													bool mustMerge = instance != null && !(instance is global::Framework.Data.LocalizedStringData);
 																																													if (mustMerge) {
-																																														ProtoBuf.ProtoReader protoReader = source;
-																																														global::SolvaRexData.GameData gameData = instance;
-																																														ProtoBuf.ProtoReader mergeReader = protoReader;
 																																														global::Framework.Data.LocalizedStringData localizedStringData = new global::Framework.Data.LocalizedStringData();
 																																														global::ProtoBuf.ProtoReader.NoteObject(localizedStringData, source);
-																																														instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(mergeReader, gameData, localizedStringData);
+																																														instance = (global::SolvaRexData.GameData)global::ProtoBuf.ProtoReader.Merge(source, instance, localizedStringData);
 																																													}
 																																													ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 																																													instance = global::ProtobufSerializer.ReadLocalizedStringData((global::Framework.Data.LocalizedStringData)instance, source);
@@ -726,8 +602,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 																																													// When no record exists yet, even an unknown field
 																																													// throws, so a message of only unknown fields never
 																																													// yields a record.
-																																													bool isNull = instance == null;
-																																													if (isNull) {
+																																													if (instance == null) {
 																																														ProtoBuf.Meta.TypeModel.ThrowCannotCreateInstance(typeof(global::SolvaRexData.GameData));
 																																													}
 																																													// Unknown field numbers are skipped according to
@@ -783,8 +658,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 		// This runs after the last field of the message. An empty message, or one in which no
 		// field created a record, throws if the caller passed null. A caller-supplied instance is
 		// returned unchanged when the message is empty.
-		bool noInstance = instance == null;
-		if (noInstance) {
+		if (instance == null) {
 			ProtoBuf.Meta.TypeModel.ThrowCannotCreateInstance(typeof(global::SolvaRexData.GameData));
 		}
 		return instance;
