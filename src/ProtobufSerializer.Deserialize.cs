@@ -1,6 +1,4 @@
-using System;
 using System.Collections.Generic;
-using System.Reflection.Emit;
 using ProtoBuf;
 using ProtoBuf.Meta;
 

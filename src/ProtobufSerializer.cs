@@ -1,7 +1,5 @@
-using System;
 using System.Collections.Generic;
 using ProtoBuf;
-using ProtoBuf.Meta;
 
 public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 {
@@ -22,19 +20,17 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 	private static void WriteConditionData(StarLord.Data.ConditionData s, ProtoWriter t){
 			if(s.GetType() != typeof(StarLord.Data.ConditionData))
 				ThrowUnexpectedSubtype(typeof(StarLord.Data.ConditionData), s.GetType());
-		string scalar0 = s.DescriptionScript;
 		// A null string is omitted, so after a read the property keeps whatever value the new
 		// instance starts with.
-		if (scalar0 != null)
+		if (s.DescriptionScript != null)
 		{
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
-			ProtoWriter.WriteString(scalar0, t);
+			ProtoWriter.WriteString(s.DescriptionScript, t);
 		}
-		string scalar1 = s.Script;
-		if (scalar1 != null)
+		if (s.Script != null)
 		{
 			ProtoWriter.WriteFieldHeader(2, WireType.String, t);
-			ProtoWriter.WriteString(scalar1, t);
+			ProtoWriter.WriteString(s.Script, t);
 		}
 	}
 
@@ -98,11 +94,10 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 		}
 		// ID goes out after the subtype block in both paths, so the base fields always trail the
 		// nested subtype message.
-		string scalar0 = s.ID;
-		if (scalar0 != null)
+		if (s.ID != null)
 		{
 			ProtoWriter.WriteFieldHeader(1, WireType.String, t);
-			ProtoWriter.WriteString(scalar0, t);
+			ProtoWriter.WriteString(s.ID, t);
 		}
 	}
 
